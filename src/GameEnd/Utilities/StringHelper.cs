@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.IO;
+
+namespace GameEnd.Utilities
+{
+    static class StringHelper
+    {
+        public static string EscapeSpaces(string path)
+        {
+            if (!path.Contains(" "))
+            {
+                return path;
+            }
+
+            return string.Format("{0}{1}{2}", "\"", path, "\"");
+        }
+
+        public static string GetFileExtension(string filePath)
+        {
+            return Path.GetExtension(filePath);
+        }
+
+        public static string GetFileNameWithoutExtension(string filePath)
+        {
+            return Path.GetFileNameWithoutExtension(filePath);
+        }
+
+        public static string GetFileNameWithExtension(string filePath)
+        {
+            return Path.GetFileName(filePath);
+        }
+
+        public static string RemoveSpecialCharacters(string str)
+        {
+            return new string (Array.FindAll(str.ToCharArray(), c => (char.IsLetterOrDigit(c) || char.IsWhiteSpace(c))));
+        }
+
+        public static (bool same, int matches, int targetWordCount) ContainsWords(string source, string target)
+        {
+            var scsource = RemoveSpecialCharacters(source).ToLower();
+
+            var srcsplit = new List<string>();
+            srcsplit = scsource.Split(' ').Distinct().ToList();
+
+            var same = true;
+            var matches = 0;
+
+            var sctarget = RemoveSpecialCharacters(target).ToLower();
+
+            var tartsplit = new List<string>();
+            tartsplit = sctarget.Split(' ').Distinct().ToList();
+
+            foreach (var word in srcsplit)
+            {
+                matches = matches + 1;
+                if (!sctarget.Contains(word))
+                {
+                    same = false;
+                    matches = matches - 1;
+                    break;
+                }
+            }
+            return (same, matches, tartsplit.Count);
+        }
+    }
+}
