@@ -16,6 +16,7 @@ namespace GameEnd
         protected override void OnStartup(System.Windows.StartupEventArgs e)
         {
             Utilities.FileSystemSetup.SetupDirectoryStructure();
+            GameEndSettings.Load();
             if (!IsDebug)
             {
                 if (e.Args.Contains("CouchMode"))

@@ -109,8 +109,12 @@ namespace GameEnd
             foreach (var emulatorJso in emulatorList.GetAllEmulators(Platform))
             {
                 var emulatorCandidate = emulatorJso.ToObject<GameEnd.Emulator>();
-                if (emulatorCandidate.DefaultEmulator)
+                if (string.IsNullOrEmpty(Emulator) ? emulatorCandidate.DefaultEmulator : emulatorCandidate.Name == Emulator)
                 {
+                    if (!string.IsNullOrEmpty(Core))
+                    {
+                        emulatorCandidate.Core = $@"{System.IO.Path.GetDirectoryName(emulatorCandidate.FilePath)}\cores\{Core}";
+                    }
                     emulator = emulatorCandidate;
                     processInfo.FileName = emulatorCandidate.FilePath;
                     if (emulatorCandidate.Core != null)

@@ -39,7 +39,13 @@ namespace GameEnd.Lists
             // Microsoft
             new MicrosoftXbox().Info,
             new MicrosoftXbox360().Info,
-            new MicrosoftWindows().Info
+            new MicrosoftWindows().Info,
+            // Atari
+            new Atari2600().Info,
+            new Atari5200().Info,
+            new Atari7800().Info,
+            new AtariJaguar().Info,
+            new AtariLynx().Info
         };
 
         public PlatformList() : base(PlatformFileName)

@@ -5,7 +5,7 @@ namespace GameEnd.Utilities
 {
     static class FileHelper
     {
-        public static string GetDirectoryForFilePath(string filePath)
+        public static string GetDirectoryForFilePath(this string filePath)
         {
             string directory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 

@@ -22,22 +22,22 @@ namespace GameEnd.Utilities
             return Path.GetExtension(filePath);
         }
 
-        public static string GetFileNameWithoutExtension(string filePath)
+        public static string GetFileNameWithoutExtension(this string filePath)
         {
             return Path.GetFileNameWithoutExtension(filePath);
         }
 
-        public static string GetFileNameWithExtension(string filePath)
+        public static string GetFileNameWithExtension(this string filePath)
         {
             return Path.GetFileName(filePath);
         }
 
-        public static string RemoveSpecialCharacters(string str)
+        public static string RemoveSpecialCharacters(this string str)
         {
             return new string (Array.FindAll(str.ToCharArray(), c => (char.IsLetterOrDigit(c) || char.IsWhiteSpace(c))));
         }
 
-        public static (bool same, int matches, int targetWordCount) ContainsWords(string source, string target)
+        public static (bool Contains, int TotalWordMatches, int targetWordCount) ContainsWords(this string source, string target)
         {
             var scsource = RemoveSpecialCharacters(source).ToLower();
 
