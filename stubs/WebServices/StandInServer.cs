@@ -157,9 +157,8 @@ namespace GameEnd.Stubs.WebServices
             var answer = new JObject();
             if (this.steam["owners"][request.QueryString["steamid"] ?? string.Empty] is JArray games)
             {
-                var appInfo = request.QueryString["include_appinfo"] == "1" || request.QueryString["include_appinfo"] == "true";
                 answer["game_count"] = games.Count;
-                answer["games"] = new JArray(games.Select(game => appInfo ? game.DeepClone() : new JObject { ["appid"] = game["appid"] }));
+                answer["games"] = games.DeepClone();
             }
 
             Send(response, 200, "application/json", new JObject { ["response"] = answer }.ToString(Formatting.None));
@@ -195,11 +194,7 @@ namespace GameEnd.Stubs.WebServices
                         items = items.Where(item => words.All(word => ((string)item["name"]).IndexOf(word, StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
                         break;
                     case "where":
-                        foreach (var condition in argument.Split('&'))
-                        {
-                            items = items.Where(Matches(condition.Trim())).ToList();
-                        }
-
+                        items = items.Where(Matches(argument)).ToList();
                         break;
                     default:
                         throw new FormatException("Unsupported statement: " + statement);
@@ -230,7 +225,7 @@ namespace GameEnd.Stubs.WebServices
         private static JObject Shape(JObject item, List<string> fields, string host)
         {
             var shaped = new JObject { ["id"] = item["id"] };
-            var names = fields.Contains("*") ? item.Properties().Select(p => p.Name) : fields.Select(f => f.Split('.')[0]).Distinct();
+            var names = fields.Select(f => f.Split('.')[0]).Distinct();
             foreach (var name in names.Where(n => n != "id" && item[n] != null))
             {
                 var value = item[name];
@@ -254,7 +249,7 @@ namespace GameEnd.Stubs.WebServices
                 return new JArray(array.Select(element => Pick(element, subfields)));
             }
 
-            if (!(value is JObject whole) || subfields.Contains("*"))
+            if (!(value is JObject whole))
             {
                 return value;
             }
