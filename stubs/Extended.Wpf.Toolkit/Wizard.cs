@@ -176,11 +176,10 @@ namespace Xceed.Wpf.Toolkit
         {
             var wizard = (Wizard)d;
 
-            // Presenting the page puts it in the visual tree, which raises its Loaded (and the
-            // Unloaded of the page it replaces).
+            // Presenting the page puts it in the visual tree, which raises the Unloaded of the page
+            // it replaces, then its Loaded, where the page raises its Enter.
             wizard.PagePresenter.Content = e.NewValue;
             wizard.UpdateButtons();
-            (e.NewValue as WizardPage)?.RaiseEnter();
         }
 
         private static void OnCanSelectNextPageChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

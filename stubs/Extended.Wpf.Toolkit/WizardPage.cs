@@ -38,9 +38,14 @@ namespace Xceed.Wpf.Toolkit
             nameof(PreviousPage), typeof(WizardPage), typeof(WizardPage), new PropertyMetadata(null, OnNavigationChanged));
 
         /// <summary>
-        /// Raised each time the page becomes the wizard's current page.
+        /// Raised each time the page is loaded into the wizard as its current page.
         /// </summary>
         public event RoutedEventHandler Enter;
+
+        public WizardPage()
+        {
+            Loaded += OnLoaded;
+        }
 
         public string Title
         {
@@ -93,9 +98,13 @@ namespace Xceed.Wpf.Toolkit
             set { SetValue(PreviousPageProperty, value); }
         }
 
-        internal void RaiseEnter()
+        private void OnLoaded(object sender, RoutedEventArgs e)
         {
-            Enter?.Invoke(this, new RoutedEventArgs());
+            // The Unloaded of the page before may have made another page current again.
+            if ((Parent as Wizard)?.CurrentPage == this)
+            {
+                Enter?.Invoke(this, new RoutedEventArgs());
+            }
         }
 
         private static void OnNavigationChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

@@ -41,8 +41,9 @@ namespace Meta.Vlc.Wpf
     }
 
     /// <summary>
-    /// A video player that keeps the loaded path and reports Play and Stop, but plays nothing.
-    /// Its members are plain fields and properties, so they may be called from any thread.
+    /// A video player that keeps the loaded path and reports Play and Stop, but plays nothing: a media
+    /// that does not repeat ends as soon as it plays. Its members may be called from any thread; it
+    /// reports its state on its own Dispatcher.
     /// </summary>
     public class VlcPlayer : FrameworkElement
     {
@@ -63,13 +64,22 @@ namespace Meta.Vlc.Wpf
         {
             if (MediaPath != null)
             {
-                StateChanged?.Invoke(this, new ObjectEventArgs<MediaState>(MediaState.Playing));
+                RaiseStateChanged(MediaState.Playing);
+                if (EndBehavior != EndBehavior.Repeat)
+                {
+                    RaiseStateChanged(MediaState.Ended);
+                }
             }
         }
 
         public void Stop()
         {
-            StateChanged?.Invoke(this, new ObjectEventArgs<MediaState>(MediaState.Stopped));
+            RaiseStateChanged(MediaState.Stopped);
+        }
+
+        private void RaiseStateChanged(MediaState state)
+        {
+            Dispatcher.Invoke(() => StateChanged?.Invoke(this, new ObjectEventArgs<MediaState>(state)));
         }
     }
 }
