@@ -111,7 +111,7 @@ namespace GameEnd
                 var emulatorCandidate = emulatorJso.ToObject<GameEnd.Emulator>();
                 if (string.IsNullOrEmpty(Emulator) ? emulatorCandidate.DefaultEmulator : emulatorCandidate.Name == Emulator)
                 {
-                    if (!string.IsNullOrEmpty(Core))
+                    if (!string.IsNullOrEmpty(Core) && emulatorCandidate.Core != null)
                     {
                         emulatorCandidate.Core = $@"{System.IO.Path.GetDirectoryName(emulatorCandidate.FilePath)}\cores\{Core}";
                     }

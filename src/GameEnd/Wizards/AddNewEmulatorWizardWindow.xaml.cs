@@ -271,13 +271,9 @@ namespace GameEnd.Wizards
             {
                 var comboBoxItem = emulatorDefaultCmdArgsComboBox.Items[i].ToString().ToLower();
 
-                foreach (var defaultEmu in defaultEmulatorSettingsList.List)
+                if (emulatorNameTextBox.Text.ToLower().Contains(comboBoxItem))
                 {
-                    if (comboBoxItem.Contains(defaultEmu.Name.ToLower()))
-                    {
-                        emulatorDefaultCmdArgsComboBox.SelectedIndex = i;
-                        break;
-                    }
+                    emulatorDefaultCmdArgsComboBox.SelectedIndex = i;
                 }
             }
 

@@ -215,8 +215,11 @@ namespace GameEnd.Wizards
             CurrentGame.LaunchProgramPath = ProgramToLaunchTextBox.Text;
             CurrentGame.LaunchProgramBeforeGame = LaunchProgramBeforeGameCheckBox.IsChecked.Value;
             CurrentGame.CloseProgramWhenQuittingGame = CloseProgramWhenQuittingGameCheckBox.IsChecked.Value;                
-            CurrentGame.Emulator = GameEmulatorComboBox.SelectedItem?.ToString();
-            CurrentGame.Core = GameEmulatorCoreComboBox.SelectedItem?.ToString();
+            if (EditEmulatorRadioButton.IsChecked == true)
+            {
+                CurrentGame.Emulator = GameEmulatorComboBox.SelectedItem?.ToString();
+                CurrentGame.Core = GameEmulatorCoreComboBox.SelectedItem?.ToString();
+            }
             UpdateGame();
         }
         

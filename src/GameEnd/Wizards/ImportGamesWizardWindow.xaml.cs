@@ -118,10 +118,7 @@ namespace GameEnd.Wizards
 
         private void EnterSteamCredentials_Unloaded(object sender, RoutedEventArgs e)
         {
-            if (SteamProvider == null)
-            {
-                SteamProvider = new Steam(steamIdTextBox.Text);
-            }
+            SteamProvider = new Steam(steamIdTextBox.Text);
 
             if (steamIdTextBox.Text.Length <= 0) return;
             
@@ -148,6 +145,7 @@ namespace GameEnd.Wizards
 
         private void SelectSteamGamesPage_Enter(object sender, RoutedEventArgs e)
         {
+            importedSteamGamesListBox.Items.Clear();
             foreach (var game in SteamProvider.GetAllGamesSortedAlphabetically())
             {
                 ListBoxItem item = new ListBoxItem
