@@ -164,10 +164,20 @@ namespace GameEnd
                 return false;
             }
 
+            if (AudioController.CurrentTrack != null)
+            {
+                Bass.BASS_StreamFree(AudioController.CurrentTrack.Channel);
+                Bass.BASS_StreamFree(AudioController.Mixer);
+            }
+            AudioController.TotalTime = 0;
+            AudioController.FadeAtTime = 4.5;
+            AudioController.FadeOutTime = 4000;
+
             AudioController.Mixer = BassMix.BASS_Mixer_StreamCreate(44100, 2, BASSFlag.BASS_SAMPLE_FLOAT);
             if (AudioController.Mixer == 0)
             {
                 Bass.BASS_Free();
+                return false;
             }
             else
             {
@@ -177,6 +187,10 @@ namespace GameEnd
             }
 
             AudioController.CurrentTrack = new Track(filePath);
+            if (AudioController.CurrentTrack.Channel == 0)
+            {
+                return false;
+            }
             BassMix.BASS_Mixer_StreamAddChannel(AudioController.Mixer, AudioController.CurrentTrack.Channel, BASSFlag.BASS_MIXER_PAUSE | 
                                                                                                 BASSFlag.BASS_MIXER_DOWNMIX | 
                                                                                                 BASSFlag.BASS_STREAM_AUTOFREE);
@@ -184,6 +198,10 @@ namespace GameEnd
         }
         public void Play(uint loops)
         {
+            if (IsPlaying())
+            {
+                return;
+            }
             Stop();
             BassMix.BASS_Mixer_ChannelPlay(AudioController.CurrentTrack.Channel);
         }
@@ -204,8 +222,11 @@ namespace GameEnd
         }
         public void Dispose()
         {
-            Bass.BASS_ChannelStop(AudioController.CurrentTrack.Channel);
-            Bass.BASS_StreamFree(AudioController.CurrentTrack.Channel);
+            if (AudioController.CurrentTrack != null)
+            {
+                Bass.BASS_ChannelStop(AudioController.CurrentTrack.Channel);
+                Bass.BASS_StreamFree(AudioController.CurrentTrack.Channel);
+            }
             Bass.BASS_StreamFree(AudioController.Mixer);
             Bass.BASS_Free();
         }

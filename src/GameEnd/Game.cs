@@ -86,7 +86,7 @@ namespace GameEnd
         }
         private void CloseLaunchProgram()
         {
-            if (LaunchProgramPath == null)
+            if (string.IsNullOrEmpty(StringHelper.GetFileNameWithoutExtension(LaunchProgramPath)))
             {
                 return;
             }
@@ -97,6 +97,7 @@ namespace GameEnd
                 {
                     process.Kill();
                 }
+                process.Dispose();
             }
         }
         
@@ -274,7 +275,10 @@ namespace GameEnd
                 LaunchProgramWithGame();
             }
 
-            process.WaitForExit();
+            if (!IsSteamGame())
+            {
+                process.WaitForExit();
+            }
 
             if (!hideWindow)
             {

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using GameEnd.Lists;
+using GameEnd.PlatformInfo;
 using GameEnd.Properties;
 using Xunit;
 
@@ -30,6 +31,10 @@ namespace GameEnd.Tests
 
             var saved = File.ReadAllText($"{Settings.Default.PlatformsListPath}Platforms.json");
             Assert.All(platformList.List, platform => Assert.Contains($"\"Name\":\"{platform.Name}\"", saved));
+
+            var gameBoy = platformList.GetPlatformsWhereNameStartsWith("Nintendo Game Boy").First();
+            Assert.Equal(new NintendoGameBoy().Info.MusicPath, (string) gameBoy[PlatformList.Keys.MusicPath]);
+            Assert.Equal(new NintendoGameBoy().Info.ClearLogoPath, (string) gameBoy[PlatformList.Keys.ClearLogoPath]);
         }
 
         [Fact]
@@ -86,6 +91,10 @@ namespace GameEnd.Tests
             Assert.Equal("-L", saved.DefaultCmdArguments);
             Assert.True(saved.DefaultEmulator);
             Assert.Equal(0, reloaded.GetEmulatorCount("Sega Genesis"));
+
+            Assert.True(reloaded.RemoveEmulator("Nintendo 64", saved));
+            Assert.Equal(0, reloaded.GetEmulatorCount("Nintendo 64"));
+            Assert.False(reloaded.RemoveEmulator("Nintendo 64", saved));
         }
     }
 }

@@ -57,8 +57,7 @@ namespace GameEnd.Lists
         {
             JArray array = (JArray)GetArray(Keys.PlatformArray)[0][platformName];
             JObject item = JObject.Parse(JsonConvert.SerializeObject(emulator));
-            array.Remove(item);
-            return true;
+            return array.Remove(array.FirstOrDefault(token => JToken.DeepEquals(token, item)));
         }
 
         public static class Keys

@@ -76,7 +76,7 @@ namespace GameEnd.Lists
             public static readonly string BoxArtFront = "BoxArtFront";
             public static readonly string BoxArtBack = "BoxArtBack";
             public static readonly string CartArt = "CartArt";
-            public static readonly string DiscArt = "DiskArt";
+            public static readonly string DiscArt = "DiscArt";
             public static readonly string Players = "Players";
             public static readonly string Description = "Description";
             public static readonly string ReleaseDate = "ReleaseDate";
@@ -87,7 +87,7 @@ namespace GameEnd.Lists
             public static readonly string PlayTime = "PlayTime";
             public static readonly string Completed = "Completed";
             public static readonly string FilePath = "FilePath";
-            public static readonly string ClearLogoPath = "ClearLogo";
+            public static readonly string ClearLogoPath = "ClearLogoPath";
             public static readonly string MusicPath = "MusicPath";
             public static readonly string VideoPath = "VideoPath";
             public static readonly string Emulator = "Emulator";

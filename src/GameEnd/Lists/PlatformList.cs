@@ -115,8 +115,8 @@ namespace GameEnd.Lists
             public static readonly string BoxArtFront = "BoxArtFront";
             public static readonly string BoxArtBack = "BoxArtBack";
             public static readonly string Developer = "Developer";
-            public static readonly string ClearLogoPath = "ClearLogo";
-            public static readonly string MusicPath = "VideoPath";
+            public static readonly string ClearLogoPath = "ClearLogoPath";
+            public static readonly string MusicPath = "MusicPath";
             public static readonly string VideoPath = "VideoPath";
             public static readonly string RomPaths = "RomPaths";
             public static readonly string GameCount = "GameCount";

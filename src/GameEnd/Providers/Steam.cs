@@ -69,6 +69,7 @@ namespace GameEnd.Providers
                 {
                     StatusCodeDictionary.Add(StatusCode.Code, Convert.ToString((Int32)errorResponse.StatusCode));
                     StatusCodeDictionary.Add(StatusCode.Description, errorResponse.StatusDescription);
+                    errorResponse.Close();
                 }
                 else
                 {

@@ -28,6 +28,7 @@ namespace GameEnd.Utilities
                 byte[] data = RestClientInstance.DownloadData(request);
                 File.WriteAllBytes(DownloadQueue[i].FileName, data);
                 DownloadQueue.RemoveAt(i);
+                i--;
             }
         }
 

@@ -55,7 +55,7 @@ namespace GameEnd.Utilities
             foreach (var word in srcsplit)
             {
                 matches = matches + 1;
-                if (!sctarget.Contains(word))
+                if (!tartsplit.Contains(word))
                 {
                     same = false;
                     matches = matches - 1;
