@@ -214,7 +214,7 @@ namespace GameEnd.Wizards
             string emulatorDirectory = Path.GetDirectoryName(emulatorFilePathTextBox.Text);
             var coresDirectoryInfo = new DirectoryInfo($"{emulatorDirectory}\\cores");
 
-            if (!coresDirectoryInfo.Exists)
+            if (!coresDirectoryInfo.Exists || !coresDirectoryInfo.EnumerateFiles("*.dll", SearchOption.AllDirectories).Any())
             {
                 MessageBox.Show("You have not yet downloaded any RetroArch cores. Please start RetroArch and download the cores you require for each platform, then re-run this wizard.", "No Cores Found");
                 this.Close();
@@ -246,6 +246,13 @@ namespace GameEnd.Wizards
 
         private void EmulatorSettingsPage_Enter(object sender, RoutedEventArgs e)
         {
+            var selectedCheckboxes = chooseEmulatorPlatformsListBox.Items.Cast<CheckBox>().Where(checkbox => checkbox.IsChecked.Equals(true));
+            foreach (var checkbox in selectedCheckboxes)
+            {
+                int emulatorCount = CurrentEmulatorList.GetEmulatorCount(checkbox.Content.ToString());
+                EmulatorCountDictionary[checkbox.Content.ToString()] = emulatorCount;
+            }
+
             if (emulatorDefaultCmdArgsComboBox.Items.Count > 0)
             {
                 return;
@@ -262,8 +269,11 @@ namespace GameEnd.Wizards
             foreach (var defaultEmu in defaultEmulatorSettingsList.List)
             {
                 emulatorDefaultCmdArgsComboBox.Items.Add(defaultEmu.Name);
-                this.emulatorDoNotUseQuotesInFileNameCheckBox.IsChecked = defaultEmu.DoNotUseQuotesInFileName;
-                this.emulatorAttemptToHideConsoleCheckBox.IsChecked = defaultEmu.HideConsoleWindow;
+                if (emulatorNameTextBox.Text.ToLower().Contains(defaultEmu.Name.ToLower()))
+                {
+                    this.emulatorDoNotUseQuotesInFileNameCheckBox.IsChecked = defaultEmu.DoNotUseQuotesInFileName;
+                    this.emulatorAttemptToHideConsoleCheckBox.IsChecked = defaultEmu.HideConsoleWindow;
+                }
             }
 
             emulatorDefaultCmdArgsComboBox.SelectedItem = emulatorDefaultCmdArgsComboBox.Items[0];
@@ -275,13 +285,6 @@ namespace GameEnd.Wizards
                 {
                     emulatorDefaultCmdArgsComboBox.SelectedIndex = i;
                 }
-            }
-
-            var selectedCheckboxes = chooseEmulatorPlatformsListBox.Items.Cast<CheckBox>().Where(checkbox => checkbox.IsChecked.Equals(true));
-            foreach (var checkbox in selectedCheckboxes)
-            {
-                int emulatorCount = CurrentEmulatorList.GetEmulatorCount(checkbox.Content.ToString());
-                EmulatorCountDictionary.Add(checkbox.Content.ToString(), emulatorCount);
             }
         }
 

@@ -142,6 +142,7 @@ namespace GameEnd.Wizards
                 if (item.IsChecked.Value)
                 {
                     gameFoundFromSources = true;
+                    var isCoverChosen = ((CheckBox) MetadataTypesListBox.Items[0]).IsChecked == true;
                     Games.GetGameById(CurrentPlatformId, item.GameId, response =>
                     {
                         if (response[GameKeys.Name] != null)
@@ -168,7 +169,7 @@ namespace GameEnd.Wizards
                         {
                             var cover = (JObject) response[GameKeys.CoverArray];
 
-                            if (cover != null)
+                            if (cover != null && isCoverChosen)
                             {
                                 var gameDirectory = $@"{Settings.Default.PlatformsImagePath}{CurrentPlatform.Developer}\{CurrentGame.Platform}\Games\{CurrentGame.Name.RemoveSpecialCharacters()}";
                                 var gameCoverUrl = $"http:{cover[GameKeys.Url]}";
@@ -201,7 +202,10 @@ namespace GameEnd.Wizards
             CurrentGame.ReleaseDate = GameReleaseDateTextBox.Text;
             CurrentGame.Publisher = GamePublisherTextBox.Text;
             CurrentGame.Developer = GameDeveloperTextBox.Text;
-            CurrentGame.Rating = Math.Truncate(Convert.ToDouble(GameRatingTextBox.Text) * 100) / 100;
+            if (double.TryParse(GameRatingTextBox.Text, out var rating))
+            {
+                CurrentGame.Rating = Math.Truncate(rating * 100) / 100;
+            }
             CurrentGame.Completed = GameCompletedCheckBox.IsChecked.Value;
             CurrentGame.BoxArtFront = BoxArtFrontTextBox.Text;
             CurrentGame.BoxArtBack = BoxArtBackTextBox.Text;

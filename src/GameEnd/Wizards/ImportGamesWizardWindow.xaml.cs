@@ -191,10 +191,9 @@ namespace GameEnd.Wizards
             {
                 importedSteamGamesListBox.Items.Clear();
                 SelectSteamGamesPage.CanSelectNextPage = false;
+                Wizard.CurrentPage = EnterSteamCredentialsPage;
+                EnterSteamCredentialsPage.CanSelectNextPage = true;
             }
-
-            Wizard.CurrentPage = EnterSteamCredentialsPage;
-            EnterSteamCredentialsPage.CanSelectNextPage = true;
         }
 
         private void SelectGamesPage_Enter(object sender, RoutedEventArgs e)

@@ -108,7 +108,7 @@ namespace GameEnd.Windows
             PlatformOverlay.Opacity = 0;
             TintRectangle.OpacityMask = new ImageBrush
             {
-                ImageSource = new BitmapImage(new Uri(overlayPath, UriKind.RelativeOrAbsolute))
+                ImageSource = new BitmapImage(new Uri(System.IO.Path.GetFullPath(overlayPath), UriKind.RelativeOrAbsolute))
             };
             TintRectangle.Fill = new SolidColorBrush
             {
@@ -262,7 +262,7 @@ namespace GameEnd.Windows
                     ShowChildren(true);
                     App.CouchMode.ShownCouchModeStartupVideo = true;
                 }
-                else
+                else if (Platforms.Count > 0)
                 {
                     GamePadInputInstance.StopPolling();
                     GamePadInputInstance.RemoveStateChangedHandler(Gamepad_StateChanged);
@@ -305,7 +305,7 @@ namespace GameEnd.Windows
                         ShowChildren(true);
                         App.CouchMode.ShownCouchModeStartupVideo = true;
                     }
-                    else
+                    else if (Platforms.Count > 0)
                     {
                         GamePadInputInstance.StopPolling();
                         GamePadInputInstance.RemoveStateChangedHandler(Gamepad_StateChanged);
@@ -431,8 +431,10 @@ namespace GameEnd.Windows
                 targetVideo = "/GameEnd;component/Videos/Blank.mp4";
                 UpdateBackgroundImage();
             }
-
-            PlatformBackground.Visibility = Visibility.Hidden;
+            else
+            {
+                PlatformBackground.Visibility = Visibility.Hidden;
+            }
             StopTargetVideo();
             MediaPlayer.LoadMedia(System.IO.Path.GetFullPath(targetVideo));
             MediaPlayer.EndBehavior = EndBehavior.Repeat;
@@ -444,6 +446,7 @@ namespace GameEnd.Windows
         /// </summary>
         private void GetPreviousVideo()
         {
+            if (Platforms.Count <= 0) return;
             CurrentPlatformIndex--;
 
             if (CurrentPlatformIndex < 0)
@@ -463,6 +466,7 @@ namespace GameEnd.Windows
         /// </summary>
         private void GetNextVideo()
         {
+            if (Platforms.Count <= 0) return;
             CurrentPlatformIndex++;
 
             if (CurrentPlatformIndex > Platforms.Count - 1)
