@@ -107,9 +107,9 @@ namespace GameEnd
 
             var emulatorList = new EmulatorList(null);
             GameEnd.Emulator emulator = null;
-            foreach (var emulatorJso in emulatorList.GetAllEmulators(Platform))
+            foreach (var emulatorToken in emulatorList.GetAllEmulators(Platform))
             {
-                var emulatorCandidate = emulatorJso.ToObject<GameEnd.Emulator>();
+                var emulatorCandidate = emulatorToken.ToObject<GameEnd.Emulator>();
                 if (string.IsNullOrEmpty(Emulator) ? emulatorCandidate.DefaultEmulator : emulatorCandidate.Name == Emulator)
                 {
                     if (!string.IsNullOrEmpty(Core) && emulatorCandidate.Core != null)

@@ -37,32 +37,30 @@ namespace GameEnd.Utilities
             return new string (Array.FindAll(str.ToCharArray(), c => (char.IsLetterOrDigit(c) || char.IsWhiteSpace(c))));
         }
 
-        public static (bool Contains, int TotalWordMatches, int targetWordCount) ContainsWords(this string source, string target)
+        public static (bool Contains, int TotalWordMatches, int TargetWordCount) ContainsWords(this string source, string target)
         {
-            var scsource = RemoveSpecialCharacters(source).ToLower();
+            var cleanSource = RemoveSpecialCharacters(source).ToLower();
 
-            var srcsplit = new List<string>();
-            srcsplit = scsource.Split(' ').Distinct().ToList();
+            var sourceWords = cleanSource.Split(' ').Distinct().ToList();
 
             var same = true;
             var matches = 0;
 
-            var sctarget = RemoveSpecialCharacters(target).ToLower();
+            var cleanTarget = RemoveSpecialCharacters(target).ToLower();
 
-            var tartsplit = new List<string>();
-            tartsplit = sctarget.Split(' ').Distinct().ToList();
+            var targetWords = cleanTarget.Split(' ').Distinct().ToList();
 
-            foreach (var word in srcsplit)
+            foreach (var word in sourceWords)
             {
                 matches = matches + 1;
-                if (!tartsplit.Contains(word))
+                if (!targetWords.Contains(word))
                 {
                     same = false;
                     matches = matches - 1;
                     break;
                 }
             }
-            return (same, matches, tartsplit.Count);
+            return (same, matches, targetWords.Count);
         }
     }
 }

@@ -97,7 +97,7 @@ namespace GameEnd.Wizards
                     {
                         if (item.IsChecked.Value)
                         {
-                            string platFormName = item.Content.ToString();
+                            string platformName = item.Content.ToString();
                             var emulator = new Emulator(emulatorNameTextBox.Text.ToLower()) {
                                 DefaultCmdArguments = defaultCmdArgsString
                                 , DoNotUseQuotesInFileName = this.emulatorDoNotUseQuotesInFileNameCheckBox.IsChecked.Value
@@ -105,7 +105,7 @@ namespace GameEnd.Wizards
                                 , FilePath = this.emulatorFilePathTextBox.Text
                             };
 
-                            if (EmulatorCountDictionary[platFormName] <= 0)
+                            if (EmulatorCountDictionary[platformName] <= 0)
                             {
                                 emulator.DefaultEmulator = true;
                             }
@@ -114,7 +114,7 @@ namespace GameEnd.Wizards
                                 emulator.DefaultEmulator = emulatorIsDefaultCheckBox.IsChecked.Value;
                             }
 
-                            newEmulatorList.AddEmulator(platFormName, emulator);
+                            newEmulatorList.AddEmulator(platformName, emulator);
                         }
                     }
                 }
@@ -131,9 +131,9 @@ namespace GameEnd.Wizards
             {
                 foreach (var jToken in CurrentPlatformList.GetAllPlatformsSortedAlphabetically())
                 {
-                    if (((JToken)jToken[PlatformList.Keys.Name]).ToString() != new PlatformInfo.MicrosoftWindows().Info.Name)
+                    if (jToken[PlatformList.Keys.Name].ToString() != new PlatformInfo.MicrosoftWindows().Info.Name)
                     {
-                        var checkbox = new CheckBox() { Content = ((JToken)jToken[PlatformList.Keys.Name]).ToString() };
+                        var checkbox = new CheckBox() { Content = jToken[PlatformList.Keys.Name].ToString() };
                         checkbox.Checked += EmulatorPlatformsListBoxCheckBox_CheckedOrUnchecked;
                         checkbox.Unchecked += EmulatorPlatformsListBoxCheckBox_CheckedOrUnchecked;
                         chooseEmulatorPlatformsListBox.Items.Add(checkbox);
@@ -177,7 +177,7 @@ namespace GameEnd.Wizards
                 {
                     foreach (var file in dialog.FileNames)
                     {
-                        emulatorFilePathTextBox.Text = file.ToString();
+                        emulatorFilePathTextBox.Text = file;
                     }
 
                     if (this.emulatorNameTextBox.Text.Length == 0)

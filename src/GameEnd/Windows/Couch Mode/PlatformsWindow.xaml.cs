@@ -424,7 +424,7 @@ namespace GameEnd.Windows
         /// </summary>
         private void PlayTargetVideo()
         {
-            if (Platforms.Count == 0 || Platforms.Count <= 0) return;
+            if (Platforms.Count <= 0) return;
             var targetVideo = GetVideoFilePath();
             if ((targetVideo == null) || targetVideo.Length <= 3)
             {
