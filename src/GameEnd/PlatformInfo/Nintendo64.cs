@@ -24,10 +24,10 @@ namespace GameEnd.PlatformInfo
 
                 CoverArt = "BoxArtFront",
                 FanArt = new List<string>(),
-                CoverArtFrameWidth = 350,
-                CoverArtFrameHeight = 250,
-                CoverArtWidth = 300,
-                CoverArtHeight = 200,
+                CoverArtFrameWidth = Platform.CoverSizes.RectangleHorizontal.CoverArtFrameWidth,
+                CoverArtFrameHeight = Platform.CoverSizes.RectangleHorizontal.CoverArtFrameHeight,
+                CoverArtWidth = Platform.CoverSizes.RectangleHorizontal.CoverArtWidth,
+                CoverArtHeight = Platform.CoverSizes.RectangleHorizontal.CoverArtHeight,
                 BoxArtFront = new List<string>(),
                 BoxArtBack = new List<string>(),
 

@@ -19,10 +19,10 @@ namespace GameEnd.PlatformInfo
                 {
 
                 },
-                CoverArtFrameWidth = 300,
-                CoverArtFrameHeight = 300,
-                CoverArtWidth = 250,
-                CoverArtHeight = 250,
+                CoverArtFrameWidth = Platform.CoverSizes.Square.CoverArtFrameWidth,
+                CoverArtFrameHeight = Platform.CoverSizes.Square.CoverArtFrameHeight,
+                CoverArtWidth = Platform.CoverSizes.Square.CoverArtWidth,
+                CoverArtHeight = Platform.CoverSizes.Square.CoverArtHeight,
                 BoxArtFront = new List<string>()
                 {
 

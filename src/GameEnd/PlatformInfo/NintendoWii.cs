@@ -28,10 +28,10 @@ namespace GameEnd.PlatformInfo
 
                 CoverArt = "BoxArtFront",
                 FanArt = new List<string>(),
-                CoverArtFrameWidth = 250,
-                CoverArtFrameHeight = 350,
-                CoverArtWidth = 200,
-                CoverArtHeight = 300,
+                CoverArtFrameWidth = Platform.CoverSizes.RectangleVertical.CoverArtFrameWidth,
+                CoverArtFrameHeight = Platform.CoverSizes.RectangleVertical.CoverArtFrameHeight,
+                CoverArtWidth = Platform.CoverSizes.RectangleVertical.CoverArtWidth,
+                CoverArtHeight = Platform.CoverSizes.RectangleVertical.CoverArtHeight,
                 BoxArtFront = new List<string>(),
                 BoxArtBack = new List<string>(),
 

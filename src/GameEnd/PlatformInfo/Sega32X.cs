@@ -19,10 +19,10 @@ namespace GameEnd.PlatformInfo
                 {
 
                 },
-                CoverArtFrameWidth = 250,
-                CoverArtFrameHeight = 350,
-                CoverArtWidth = 200,
-                CoverArtHeight = 300,
+                CoverArtFrameWidth = Platform.CoverSizes.RectangleVertical.CoverArtFrameWidth,
+                CoverArtFrameHeight = Platform.CoverSizes.RectangleVertical.CoverArtFrameHeight,
+                CoverArtWidth = Platform.CoverSizes.RectangleVertical.CoverArtWidth,
+                CoverArtHeight = Platform.CoverSizes.RectangleVertical.CoverArtHeight,
                 BoxArtFront = new List<string>()
                 {
 

@@ -16,10 +16,10 @@ namespace GameEnd.PlatformInfo
             , ReleaseDate = "09/09/1995"
             , CoverArt = "BoxArtFront"
             , FanArt = new List<string>()
-            , CoverArtFrameWidth = 300
-            , CoverArtFrameHeight = 300
-            , CoverArtWidth = 250
-            , CoverArtHeight = 250
+            , CoverArtFrameWidth = Platform.CoverSizes.Square.CoverArtFrameWidth
+            , CoverArtFrameHeight = Platform.CoverSizes.Square.CoverArtFrameHeight
+            , CoverArtWidth = Platform.CoverSizes.Square.CoverArtWidth
+            , CoverArtHeight = Platform.CoverSizes.Square.CoverArtHeight
             , BoxArtFront = new List<string>()
             , BoxArtBack = new List<string>()
             , Developer = "Sony"

@@ -20,10 +20,10 @@ namespace GameEnd.PlatformInfo
             , ReleaseDate = "03/04/2000"
             , CoverArt = "BoxArtFront"
             , FanArt = new List<string>()
-            , CoverArtFrameWidth = 250
-            , CoverArtFrameHeight = 350
-            , CoverArtWidth = 200
-            , CoverArtHeight = 300
+            , CoverArtFrameWidth = Platform.CoverSizes.RectangleVertical.CoverArtFrameWidth
+            , CoverArtFrameHeight = Platform.CoverSizes.RectangleVertical.CoverArtFrameHeight
+            , CoverArtWidth = Platform.CoverSizes.RectangleVertical.CoverArtWidth
+            , CoverArtHeight = Platform.CoverSizes.RectangleVertical.CoverArtHeight
             , BoxArtFront = new List<string>()
             , BoxArtBack = new List<string>()
             , Developer = "Sony"
