@@ -86,14 +86,15 @@ namespace GameEnd
         }
         private void CloseLaunchProgram()
         {
-            if (string.IsNullOrEmpty(StringHelper.GetFileNameWithoutExtension(LaunchProgramPath)))
+            var programName = StringHelper.GetFileNameWithoutExtension(LaunchProgramPath);
+            if (string.IsNullOrEmpty(programName))
             {
                 return;
             }
 
             foreach (var process in Process.GetProcesses())
             {
-                if (process.ProcessName.Contains(StringHelper.GetFileNameWithoutExtension(LaunchProgramPath)))
+                if (process.ProcessName.Contains(programName))
                 {
                     process.Kill();
                 }

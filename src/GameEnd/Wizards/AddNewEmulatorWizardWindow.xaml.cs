@@ -214,14 +214,15 @@ namespace GameEnd.Wizards
             string emulatorDirectory = Path.GetDirectoryName(emulatorFilePathTextBox.Text);
             var coresDirectoryInfo = new DirectoryInfo($"{emulatorDirectory}\\cores");
 
-            if (!coresDirectoryInfo.Exists || !coresDirectoryInfo.EnumerateFiles("*.dll", SearchOption.AllDirectories).Any())
+            var coresInCoresDirectory = coresDirectoryInfo.Exists ? coresDirectoryInfo.GetFiles("*.dll", SearchOption.AllDirectories) : new FileInfo[0];
+
+            if (coresInCoresDirectory.Length == 0)
             {
                 MessageBox.Show("You have not yet downloaded any RetroArch cores. Please start RetroArch and download the cores you require for each platform, then re-run this wizard.", "No Cores Found");
                 this.Close();
                 return;
             }
 
-            var coresInCoresDirectory = coresDirectoryInfo.GetFiles("*.dll", SearchOption.AllDirectories);
             var selectedCheckboxes = chooseEmulatorPlatformsListBox.Items.Cast<CheckBox>().Where(checkbox => checkbox.IsChecked.Equals(true));
 
             foreach (var checkbox in selectedCheckboxes)
